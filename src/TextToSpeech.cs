@@ -45,6 +45,36 @@ namespace Interop.TTSObj
         [global::System.Runtime.InteropServices.DispIdAttribute(23)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetVoiceByName([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string strName);
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSStartEventHandler OnTTSStart;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSEndEventHandler OnTTSEnd;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSWordEventHandler OnTTSWord;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSSentenceEventHandler OnTTSSentence;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSProgressEventHandler OnTTSProgress;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSBookmarkEventHandler OnTTSBookmark;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSPhonemeEventHandler OnTTSPhoneme;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSVisemeEventHandler OnTTSViseme;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSAudioLevelEventHandler OnTTSAudioLevel;
+        
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event Interop.TTSObj._ITextToSpeechEvents_OnTTSVoiceChangeEventHandler OnTTSVoiceChange;
     }
     
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -648,6 +678,25 @@ namespace Interop.TTSObj
         public _ITextToSpeechEvents_EventProvider(object pContainer)
         {
             this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pContainer));
+        }
+
+        public void Finalize()
+        {
+            lock (this)
+            {
+                if ((null != this.m_ConnectionPoint))
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1))
+                    {
+                        Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
         }
 
         public void Dispose()

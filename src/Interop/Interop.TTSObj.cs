@@ -92,6 +92,16 @@ namespace Interop.TTSObj
     }
 
     /// <summary>
+    /// Generated coclass interface CTextToSpeech.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("3FFB694E-7A37-4C40-827B-14EB25F1C07C")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(Interop.TTSObj.CTextToSpeechClass))]
+    public interface CTextToSpeech : Interop.TTSObj.ITextToSpeech, Interop.TTSObj._ITextToSpeechEvents_Event
+    {
+    }
+
+    /// <summary>
     /// Generated enum TTSFLAG.
     /// </summary>
     public enum TTSFLAG
@@ -225,5 +235,33 @@ namespace Interop.TTSObj
 
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _ITextToSpeechEvents_OnTTSWordEventHandler([System.Runtime.InteropServices.InAttribute()] int nStart, [System.Runtime.InteropServices.InAttribute()] int nLength);
+    /// <summary>
+    /// Generated event interface _ITextToSpeechEvents_Event.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(Interop.TTSObj._ITextToSpeechEvents), typeof(Interop.TTSObj._ITextToSpeechEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _ITextToSpeechEvents_Event
+    {
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSStartEventHandler OnTTSStart;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSEndEventHandler OnTTSEnd;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSWordEventHandler OnTTSWord;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSSentenceEventHandler OnTTSSentence;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSProgressEventHandler OnTTSProgress;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSBookmarkEventHandler OnTTSBookmark;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSPhonemeEventHandler OnTTSPhoneme;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSVisemeEventHandler OnTTSViseme;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSAudioLevelEventHandler OnTTSAudioLevel;
+
+        event Interop.TTSObj._ITextToSpeechEvents_OnTTSVoiceChangeEventHandler OnTTSVoiceChange;
+    }
 }
 #pragma warning restore 1591

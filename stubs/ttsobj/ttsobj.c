@@ -200,6 +200,15 @@ static int on_synth(short *wav, int count, espeak_EVENT *event)
     return stop;
 }
 
+static HRESULT change(int *state, int value)
+{
+    pthread_mutex_lock(&lock);
+    *state = value;
+    pthread_cond_broadcast(&changed);
+    pthread_mutex_unlock(&lock);
+    return S_OK;
+}
+
 static HRESULT run(engine *e)
 {
     HRESULT hr = S_OK;
@@ -288,10 +297,7 @@ static uint32_t release(struct face *f)
     uint32_t refs = __atomic_sub_fetch(&e->refs, 1, __ATOMIC_SEQ_CST);
     if (refs)
         return refs;
-    pthread_mutex_lock(&lock);
-    e->stop = 1;
-    pthread_cond_broadcast(&changed);
-    pthread_mutex_unlock(&lock);
+    change(&e->stop, 1);
     join(e);
     for (int i = 0; i < e->sinks_count; i++)
         ((uint32_t (*)(com *))e->sinks[i].events->vtbl[2])(e->sinks[i].events);
@@ -338,28 +344,17 @@ static HRESULT SpeakToFile(struct face *f, BSTR text, BSTR file, int32_t flag)
 
 static HRESULT StopTTS(struct face *f)
 {
-    pthread_mutex_lock(&lock);
-    f->e->stop = 1;
-    pthread_cond_broadcast(&changed);
-    pthread_mutex_unlock(&lock);
-    return S_OK;
+    return change(&f->e->stop, 1);
 }
 
 static HRESULT Pause(struct face *f)
 {
-    pthread_mutex_lock(&lock);
-    f->e->paused = 1;
-    pthread_mutex_unlock(&lock);
-    return S_OK;
+    return change(&f->e->paused, 1);
 }
 
 static HRESULT Resume(struct face *f)
 {
-    pthread_mutex_lock(&lock);
-    f->e->paused = 0;
-    pthread_cond_broadcast(&changed);
-    pthread_mutex_unlock(&lock);
-    return S_OK;
+    return change(&f->e->paused, 0);
 }
 
 static HRESULT GetVoiceName(struct face *f, int32_t index, BSTR *name)

@@ -47,6 +47,7 @@ public class EngineTests : IDisposable
         events.OnTTSSentence += (start, length) => Hear("sentence " + text.Substring(start, length));
         events.OnTTSProgress += percent => Hear("progress " + percent);
         events.OnTTSBookmark += name => Hear("bookmark " + name);
+        events.OnTTSAudioLevel += level => Hear("level " + level);
         events.OnTTSEnd += () => { Hear("end"); ended.Set(); };
         return events;
     }
@@ -60,7 +61,7 @@ public class EngineTests : IDisposable
     }
 
     [Fact]
-    public void SpeakRaisesStartSentencesWordsProgressAndEnd()
+    public void SpeakRaisesStartSentencesWordsProgressLevelsAndEnd()
     {
         Listen(Text);
         tts.Speak(Text, TTSFLAG.TF_DEFAULT);
@@ -70,6 +71,8 @@ public class EngineTests : IDisposable
         Assert.Equal(new[] { "Hello there.", "How are you?" }, Heard("sentence"));
         Assert.Equal(new[] { "Hello", "there", "How", "are", "you" }, Heard("word"));
         Assert.Equal("100", Heard("progress")[Heard("progress").Count - 1]);
+        Assert.All(Heard("level"), level => Assert.InRange(int.Parse(level), 0, 100));
+        Assert.Contains(Heard("level"), level => int.Parse(level) > 0);
     }
 
     [Fact]

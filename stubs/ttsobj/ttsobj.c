@@ -175,8 +175,8 @@ static int on_synth(short *wav, int count, espeak_EVENT *event)
             fire(e, ON_WORD, e->index[at], end - e->index[at]);
             fire(e, ON_PROGRESS, end * 100 / e->index[e->length], 0);
         } else if (event->type == espeakEVENT_SENTENCE) {
-            wchar_t *stop = wcspbrk(e->text + at, L".!?");
-            end = e->index[stop ? stop - e->text + 1 : e->length];
+            wchar_t *last = wcspbrk(e->text + at, L".!?");
+            end = e->index[last ? last - e->text + 1 : e->length];
             fire(e, ON_SENTENCE, e->index[at], end - e->index[at]);
         } else if (event->type == espeakEVENT_MARK) {
             BSTR name = bstr(event->id.name);

@@ -121,6 +121,11 @@ static void free_bstr(BSTR s)
     free((uint32_t *)s - 1);
 }
 
+static void release_sink(com *sink)
+{
+    ((uint32_t (*)(com *))sink->vtbl[2])(sink);
+}
+
 static void fire(engine *e, int slot, intptr_t a, intptr_t b)
 {
     pthread_mutex_lock(&lock);
@@ -133,7 +138,7 @@ static void fire(engine *e, int slot, intptr_t a, intptr_t b)
     pthread_mutex_unlock(&lock);
     for (int i = 0; i < count; i++) {
         ((HRESULT (*)(com *, intptr_t, intptr_t))to[i]->vtbl[slot])(to[i], a, b);
-        ((uint32_t (*)(com *))to[i]->vtbl[2])(to[i]);
+        release_sink(to[i]);
     }
     free(to);
 }
@@ -300,7 +305,7 @@ static uint32_t release(struct face *f)
     change(&e->stop, 1);
     join(e);
     for (int i = 0; i < e->sinks_count; i++)
-        ((uint32_t (*)(com *))e->sinks[i].events->vtbl[2])(e->sinks[i].events);
+        release_sink(e->sinks[i].events);
     free(e->sinks);
     free(e->voice);
     free(e->text);
@@ -437,7 +442,7 @@ static HRESULT Unadvise(struct face *f, uint32_t cookie)
     pthread_mutex_unlock(&lock);
     if (!events)
         return CONNECT_E_NOCONNECTION;
-    ((uint32_t (*)(com *))events->vtbl[2])(events);
+    release_sink(events);
     return S_OK;
 }
 

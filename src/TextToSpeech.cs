@@ -123,59 +123,59 @@ namespace Interop.TTSObj
             }
         }
         
-        public void OnTTSWord(int a, int b)
+        public void OnTTSWord(int nStart, int nLength)
         {
             if ((null != this.m_OnTTSWordDelegate))
             {
-                this.m_OnTTSWordDelegate(a, b);
+                this.m_OnTTSWordDelegate(nStart, nLength);
             }
         }
         
-        public void OnTTSSentence(int a, int b)
+        public void OnTTSSentence(int nStart, int nLength)
         {
             if ((null != this.m_OnTTSSentenceDelegate))
             {
-                this.m_OnTTSSentenceDelegate(a, b);
+                this.m_OnTTSSentenceDelegate(nStart, nLength);
             }
         }
         
-        public void OnTTSProgress(int a)
+        public void OnTTSProgress(int nPercent)
         {
             if ((null != this.m_OnTTSProgressDelegate))
             {
-                this.m_OnTTSProgressDelegate(a);
+                this.m_OnTTSProgressDelegate(nPercent);
             }
         }
         
-        public void OnTTSBookmark(string a)
+        public void OnTTSBookmark(string strBookmark)
         {
             if ((null != this.m_OnTTSBookmarkDelegate))
             {
-                this.m_OnTTSBookmarkDelegate(a);
+                this.m_OnTTSBookmarkDelegate(strBookmark);
             }
         }
         
-        public void OnTTSPhoneme(int a, int b, int c, int d)
+        public void OnTTSPhoneme(int nDuration, int nNextPhoneme, int bStress, int nCurPhoneme)
         {
             if ((null != this.m_OnTTSPhonemeDelegate))
             {
-                this.m_OnTTSPhonemeDelegate(a, b, c, d);
+                this.m_OnTTSPhonemeDelegate(nDuration, nNextPhoneme, bStress, nCurPhoneme);
             }
         }
         
-        public void OnTTSViseme(int a, int b, int c, int d)
+        public void OnTTSViseme(int nDuration, int nNextViseme, int bStress, int nCurViseme)
         {
             if ((null != this.m_OnTTSVisemeDelegate))
             {
-                this.m_OnTTSVisemeDelegate(a, b, c, d);
+                this.m_OnTTSVisemeDelegate(nDuration, nNextViseme, bStress, nCurViseme);
             }
         }
         
-        public void OnTTSAudioLevel(int a)
+        public void OnTTSAudioLevel(int nLevel)
         {
             if ((null != this.m_OnTTSAudioLevelDelegate))
             {
-                this.m_OnTTSAudioLevelDelegate(a);
+                this.m_OnTTSAudioLevelDelegate(nLevel);
             }
         }
         

@@ -198,10 +198,8 @@ namespace Interop.TTSObj
 
         void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pconnpt = default(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint);
-            global::System.Guid tmp = new System.Guid(new byte[] { 219, 120, 211, 193, 170, 209, 116, 77, 141, 164, 78, 115, 73, 92, 59, 184 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pconnpt);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pconnpt));
+            global::System.Guid iid = typeof(Interop.TTSObj._ITextToSpeechEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 

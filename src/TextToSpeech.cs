@@ -214,9 +214,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSStartDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -261,9 +259,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSEndDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -308,9 +304,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSWordDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -355,9 +349,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSSentenceDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -402,9 +394,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSProgressDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -449,9 +439,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSBookmarkDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -496,9 +484,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSPhonemeDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -543,9 +529,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSVisemeDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -590,9 +574,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSAudioLevelDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -637,9 +619,7 @@ namespace Interop.TTSObj
                         this.Init();
                     }
                     Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = new Interop.TTSObj._ITextToSpeechEvents_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnTTSVoiceChangeDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }

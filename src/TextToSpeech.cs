@@ -230,7 +230,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSStartDelegate) 
-                                        && (true == helper.m_OnTTSStartDelegate.Equals(value))))
+                                        && helper.m_OnTTSStartDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -275,7 +275,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSEndDelegate) 
-                                        && (true == helper.m_OnTTSEndDelegate.Equals(value))))
+                                        && helper.m_OnTTSEndDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -320,7 +320,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSWordDelegate) 
-                                        && (true == helper.m_OnTTSWordDelegate.Equals(value))))
+                                        && helper.m_OnTTSWordDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -365,7 +365,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSSentenceDelegate) 
-                                        && (true == helper.m_OnTTSSentenceDelegate.Equals(value))))
+                                        && helper.m_OnTTSSentenceDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -410,7 +410,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSProgressDelegate) 
-                                        && (true == helper.m_OnTTSProgressDelegate.Equals(value))))
+                                        && helper.m_OnTTSProgressDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -455,7 +455,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSBookmarkDelegate) 
-                                        && (true == helper.m_OnTTSBookmarkDelegate.Equals(value))))
+                                        && helper.m_OnTTSBookmarkDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -500,7 +500,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSPhonemeDelegate) 
-                                        && (true == helper.m_OnTTSPhonemeDelegate.Equals(value))))
+                                        && helper.m_OnTTSPhonemeDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -545,7 +545,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSVisemeDelegate) 
-                                        && (true == helper.m_OnTTSVisemeDelegate.Equals(value))))
+                                        && helper.m_OnTTSVisemeDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -590,7 +590,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSAudioLevelDelegate) 
-                                        && (true == helper.m_OnTTSAudioLevelDelegate.Equals(value))))
+                                        && helper.m_OnTTSAudioLevelDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -635,7 +635,7 @@ namespace Interop.TTSObj
                         {
                             Interop.TTSObj._ITextToSpeechEvents_SinkHelper helper = ((Interop.TTSObj._ITextToSpeechEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((null != helper.m_OnTTSVoiceChangeDelegate) 
-                                        && (true == helper.m_OnTTSVoiceChangeDelegate.Equals(value))))
+                                        && helper.m_OnTTSVoiceChangeDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

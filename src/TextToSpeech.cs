@@ -6,7 +6,7 @@ namespace Interop.TTSObj
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Interop.TTSObj._ITextToSpeechEvents\0\0")]
     [global::System.Runtime.InteropServices.GuidAttribute("A5584957-EF07-419C-BACD-9931F1256D92")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(2)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class CTextToSpeechClass : ITextToSpeech, CTextToSpeech, _ITextToSpeechEvents_Event
     {
         [global::System.Runtime.InteropServices.DispIdAttribute(6)]
